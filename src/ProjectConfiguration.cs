@@ -223,6 +223,89 @@ namespace Autodesk.Aec.Project
       return this.GetCount(type);
     }
 
+    /// <summary>
+    /// The returned wrapper does not own the item, which the configuration keeps.
+    /// </summary>
+    internal virtual unsafe Autodesk.Aec.DatabaseServices.ImpObject GetAt(int index, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      int count = GetCount(type);
+      // Valid indices are 0..count-1, as for RemoveAt.
+      if (index >= 0 && index < count)
+      {
+        void* ptr = null;
+        switch (type)
+        {
+          case IProjectBaseObjectOperation.ProjectBaseType.Level:
+            ptr = Module1.ConfigGetLevelAt(this.GetImpObj(), index);
+            break;
+          case IProjectBaseObjectOperation.ProjectBaseType.Wing:
+            ptr = Module1.ConfigGetWingAt(this.GetImpObj(), index);
+            break;
+          case IProjectBaseObjectOperation.ProjectBaseType.StandardFile:
+            ptr = Module1.ConfigGetStandardFileAt(this.GetImpObj(), index);
+            break;
+          case IProjectBaseObjectOperation.ProjectBaseType.AcadStandardFile:
+            ptr = Module1.ConfigGetAcadStandardFileAt(this.GetImpObj(), index);
+            break;
+          case IProjectBaseObjectOperation.ProjectBaseType.StringProperty:
+            ptr = Module1.ConfigGetStringPropertyAt(this.GetImpObj(), index);
+            break;
+        }
+        ImpObject result = (ImpObject)RXObject.Create(new IntPtr(ptr), false);
+        GC.KeepAlive(this);
+        return result;
+      }
+      throw new ArgumentOutOfRangeException("index");
+    }
+
+    ImpObject IProjectBaseObjectOperation.GetAt(int index, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      return this.GetAt(index, type);
+    }
+
+    internal virtual ImpObject GetAt(string index, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      throw new System.InvalidOperationException("Not implemented!");
+    }
+
+    ImpObject IProjectBaseObjectOperation.GetAt(string index, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      return this.GetAt(index, type);
+    }
+
+    internal virtual void RemoveAt(string index, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      throw new System.InvalidOperationException("Not implemented!");
+    }
+
+    void IProjectBaseObjectOperation.RemoveAt(string index, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      this.RemoveAt(index, type);
+    }
+
+    /// <summary>
+    /// Matches by native pointer identity; -1 when the configuration does not hold the item.
+    /// </summary>
+    internal virtual int IndexOf(ImpObject item, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      int count = GetCount(type);
+      for (int i = 0; i < count; i++)
+      {
+        if (GetAt(i, type).UnmanagedObject == item.UnmanagedObject)
+        {
+          GC.KeepAlive(this);
+          return i;
+        }
+      }
+      GC.KeepAlive(this);
+      return -1;
+    }
+
+    int IProjectBaseObjectOperation.IndexOf(ImpObject item, IProjectBaseObjectOperation.ProjectBaseType type)
+    {
+      return this.IndexOf(item, type);
+    }
+
     protected internal ProjectConfiguration(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
     {
     }
@@ -351,7 +434,7 @@ namespace Autodesk.Aec.Project
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        Module1.SetConfigFlagC(this.GetImpObj(), value);
+        Module1.ConfigSetSharedWorkspaceCatalog(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
@@ -533,7 +616,7 @@ namespace Autodesk.Aec.Project
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool result = Module1.IsConfigFlagB(this.GetImpObj());
+        bool result = Module1.ConfigGetUseRelativePath(this.GetImpObj());
         GC.KeepAlive(this);
         return result;
       }
@@ -566,7 +649,7 @@ namespace Autodesk.Aec.Project
       [param: MarshalAs(UnmanagedType.U1)]
       set
       {
-        Module1.SetConfigFlagA(this.GetImpObj(), value);
+        Module1.ConfigSetSyncSheetWithView(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
@@ -587,7 +670,7 @@ namespace Autodesk.Aec.Project
     {
       get
       {
-        uint result = Module1.GetConfigFlagsA(this.GetImpObj());
+        uint result = Module1.ConfigGetMajorVersion(this.GetImpObj());
         GC.KeepAlive(this);
         return result;
       }

@@ -299,7 +299,7 @@ namespace Autodesk.Aec.Project
                     {
                         // The native call is made only for regions; the bounds check above already
                         // rejects every index for other kinds.
-                        SetFileIndex(GetImpObj(), index);
+                        AecProjectFile_removeRegionAt(GetImpObj(), index);
                     }
                     GC.KeepAlive(this);
                     return;
@@ -470,7 +470,7 @@ namespace Autodesk.Aec.Project
                 {
                     // Add and RemoveAt both depend on this count, so they must read the same
                     // native value.
-                    n=GetFileIndex(GetImpObj());
+                    n=AecProjectFile_regionCount(GetImpObj());
                 }
                 GC.KeepAlive(this);
                 return n;
@@ -493,6 +493,85 @@ namespace Autodesk.Aec.Project
         {
             // Forwards to the virtual GetCount so overrides apply through the interface as well.
             return this.GetCount(type);
+        }
+        //
+        //  Summary:
+        //
+        //      Return the item at the index with specify project base object type.
+        //
+        //  Arguments:
+        //
+        //      index         Index
+        //      type          Project base object type. It can be macro or region.
+        // 
+        //  Returns:
+        //
+        //      The region, not owned by the returned wrapper.
+        //
+        virtual internal unsafe Autodesk.Aec.DatabaseServices.ImpObject GetAt(int index, IProjectBaseObjectOperation.ProjectBaseType type)
+        {
+            unsafe
+            {
+                // Checked as RemoveAt checks it; other kinds count 0, so every index throws.
+                if( index>=0 && index<GetCount(type) )
+                {
+                    AecProjectRegion* ptr = AecProjectFile_getRegionAt(GetImpObj(), index);
+                    GC.KeepAlive(this);
+                    return (ProjectRegion)RXObject.Create((IntPtr)ptr, false);
+                }
+                throw new ArgumentOutOfRangeException("index");
+            }
+        }
+        //
+        //  Summary:
+        //
+        //      Handle and redirect the interface.
+        //
+        Autodesk.Aec.DatabaseServices.ImpObject IProjectBaseObjectOperation.GetAt(int index, IProjectBaseObjectOperation.ProjectBaseType type)
+        {
+            return this.GetAt(index, type);
+        }
+        //
+        //  Summary:
+        //
+        //      Return the index of the item with specify project base object type.
+        //
+        //  Arguments:
+        //
+        //      item          Member type
+        //      type          Project base object type. It can be macro or region.
+        // 
+        //  Returns:
+        //
+        //      Integer value as the index. -1! if the file does not contains
+        // that instance.
+        //
+        virtual internal unsafe int IndexOf(Autodesk.Aec.DatabaseServices.ImpObject item, IProjectBaseObjectOperation.ProjectBaseType type)
+        {
+            unsafe
+            {
+                // Identity match on the native pointer, as ProjectView.IndexOf does.
+                int count = GetCount(type);
+                for(int index=0;index<count;index++)
+                {
+                    if( (IntPtr)AecProjectFile_getRegionAt(GetImpObj(), index)==item.UnmanagedObject )
+                    {
+                        GC.KeepAlive(this);
+                        return index;
+                    }
+                }
+                GC.KeepAlive(this);
+                return -1;
+            }
+        }
+        //
+        //  Summary:
+        //
+        //      Handle and redirect the interface.
+        //
+        int IProjectBaseObjectOperation.IndexOf(Autodesk.Aec.DatabaseServices.ImpObject item, IProjectBaseObjectOperation.ProjectBaseType type)
+        {
+            return this.IndexOf(item, type);
         }
         #endregion
 
@@ -598,13 +677,12 @@ namespace Autodesk.Aec.Project
                 GC.KeepAlive(this);
                 return val;
             }
-            // This setter calls SetFileDirty, not a category setter; the getter above reads a
-            // different native function.
+            // Written through the category setter, paired with the getter above.
             [param:
             MarshalAs( UnmanagedType.U1 )]
             set
             {
-                SetFileDirty(GetImpObj(),value);
+                AecProjectFile_setIsCategory(GetImpObj(),value);
                 GC.KeepAlive(this);
             }
         }
@@ -618,13 +696,12 @@ namespace Autodesk.Aec.Project
         [CategoryAttribute( "ProjectFile" )]
         public unsafe bool IsExtensibleReferred
         {
-            // The getter calls IsFileDirty, while the setter calls a separate native setter.
             [return:
             MarshalAs( UnmanagedType.U1 )]
             get
             {
                 bool val;
-                val=IsFileDirty(GetImpObj());
+                val=AecProjectFile_isExtensibleReferred(GetImpObj());
                 GC.KeepAlive(this);
                 return val;
             }
@@ -666,14 +743,13 @@ namespace Autodesk.Aec.Project
         [CategoryAttribute( "ProjectFile" )]
         public unsafe bool DwgExists
         {
-            // Read-only; the returned value is whatever IsFileReadOnly reports for the native
-            // file.
+            // Read-only; the native file reports whether its drawing exists on disk.
             [return:
             MarshalAs( UnmanagedType.U1 )]
             get
             {
                 bool val;
-                val=IsFileReadOnly(GetImpObj());
+                val=AecProjectFile_dwgExists(GetImpObj());
                 GC.KeepAlive(this);
                 return val;
             }
@@ -718,7 +794,7 @@ namespace Autodesk.Aec.Project
                 AecProjectFile* other = otherFile.GetImpObj();
                 // Only this wrapper is kept alive explicitly; the caller's reference keeps
                 // otherFile alive during the call.
-                result = IsSameFile(ptrThis, other);
+                result = AecProjectFile_shareRegion(ptrThis, other);
                 GC.KeepAlive(this);
             }
             return result;
@@ -767,7 +843,7 @@ namespace Autodesk.Aec.Project
         {
             bool result;
             // The id is passed as unsigned, so negative values wrap as in OnLevel.
-            result = HasFileFlag(GetImpObj(), (uint)id);
+            result = AecProjectFile_onWing(GetImpObj(), (uint)id);
             GC.KeepAlive(this);
             return result;
         }
@@ -807,8 +883,8 @@ namespace Autodesk.Aec.Project
         //
         public unsafe void ReplaceWing(int oldId, int newId)
         {
-            // Both ids are passed as unsigned to SetFileRange.
-            SetFileRange(GetImpObj(), (uint)oldId, (uint)newId);
+            // Both ids are passed as unsigned to the native replace.
+            AecProjectFile_replaceWing(GetImpObj(), (uint)oldId, (uint)newId);
             GC.KeepAlive(this);
         }
         
@@ -849,9 +925,7 @@ namespace Autodesk.Aec.Project
             get
             {
                 bool val;
-                // The getter reads IsFileLocked and the setter calls SetFileFlag; the two use
-                // different native functions.
-                val=IsFileLocked(GetImpObj());
+                val=AecProjectFile_isCategoryShortcut(GetImpObj());
                 GC.KeepAlive(this);
                 return val;
             }
@@ -860,7 +934,7 @@ namespace Autodesk.Aec.Project
             set
             {
                 // The value is marshalled as one byte to match the native bool.
-                SetFileFlag(GetImpObj(),value);
+                AecProjectFile_setIsCategoryShortcut(GetImpObj(),value);
                 GC.KeepAlive(this);
             }
         }

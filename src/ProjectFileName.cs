@@ -78,8 +78,7 @@ namespace Autodesk.Aec.Project
             MarshalAs( UnmanagedType.U1 )]
             get
             {
-                // The value returned is what IsFileNameEmpty reports.
-                bool result=IsFileNameEmpty(GetImpObj());
+                bool result=AecProjectFileName_exists(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }

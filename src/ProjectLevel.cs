@@ -121,19 +121,18 @@ namespace Autodesk.Aec.Project
         [CategoryAttribute( "ProjectLevel" )]
         public unsafe double CutPlaneHeight
         {
-            // Value comes from GetLevelElevation, a different native function from the Elevation
-            // property.
+            // Value comes from the native cut plane height, kept apart from the Elevation property.
             get
             {
                 double cpHeight;
-                cpHeight=GetLevelElevation(GetImpObj());
+                cpHeight=AecProjectLevel_cutPlaneHeight(GetImpObj());
                 GC.KeepAlive(this);
                 return cpHeight;
             }
             set
             {
-                // Written through SetLevelElevation, paired with the getter above.
-                SetLevelElevation(GetImpObj(),value);
+                // Written through the cut plane height setter, paired with the getter above.
+                AecProjectLevel_setCutPlaneHeight(GetImpObj(),value);
                 GC.KeepAlive(this);
             }
         }
