@@ -543,6 +543,47 @@ namespace Autodesk.Aec.Project
 
     #endregion
 
+    #region ProjectViewportDefaultsCollectionEnumerator Class
+
+    //**************************************************************************
+    //
+    //  Summary:
+    // 
+    //      Enumerator of the ProjectViewportDefaultsCollection. It reads the
+    //      collection live, through its indexer and Count.
+    //     
+    //**************************************************************************
+
+    internal sealed class ProjectViewportDefaultsCollectionEnumerator:IEnumerator
+    {
+        private ProjectViewportDefaultsCollection m_collection;
+        private int m_index;
+
+        public ProjectViewportDefaultsCollectionEnumerator(ProjectViewportDefaultsCollection collection)
+        {
+            m_collection=collection;
+            m_index=-1;
+        }
+
+        public object Current
+        {
+            get { return m_collection[m_index]; }
+        }
+
+        public bool MoveNext()
+        {
+            // Count is read on every step, so items added or removed meanwhile are followed.
+            return ++m_index<m_collection.Count;
+        }
+
+        public void Reset()
+        {
+            m_index=-1;
+        }
+    }
+
+    #endregion
+
     #region ProjectView Class
 
     //**************************************************************************
@@ -827,6 +868,40 @@ namespace Autodesk.Aec.Project
         //
         //  Summary:
         //
+        //      Remove the item with the specify name! This is just 
+        //  Throws a InvalidOperationException!
+        //
+        //  Arguments:
+        //
+        //          strMSVName      Not used!
+        //
+        //  Returns:
+        //
+        //      Void
+        virtual protected internal void RemoveAt(string strMSVName)
+        {
+            // Removing by name is not supported for viewport defaults.
+            throw new InvalidOperationException("This operation is invalid!");
+        }
+        //
+        //  Summary:
+        //
+        //      Interface handler. Remove the item with the specify name!
+        //
+        //  Arguments:
+        //
+        //          strMSVName      Name.
+        //
+        //  Returns:
+        //
+        //      Void
+        void IProjectViewportDefaultsOperation.RemoveAt(string strMSVName)
+        {
+            this.RemoveAt(strMSVName);
+        }
+        //
+        //  Summary:
+        //
         //      Set value at the specify position! This is just 
         //  Throws a InvalidOperationException!
         //
@@ -891,6 +966,46 @@ namespace Autodesk.Aec.Project
         int IProjectViewportDefaultsOperation.GetCount()
         {
             return this.GetCount();
+        }
+        //
+        //  Summary:
+        //
+        //      Get the viewport defaults at the specify position.
+        //
+        //  Arguments:
+        //
+        //          Index           Position index.
+        //
+        //  Returns:
+        //
+        //      ProjectViewportDefaults, null if the view has none there.
+        virtual protected internal unsafe ProjectViewportDefaults GetAt(int index)
+        {
+            unsafe
+            {
+                AecProjectViewportDefaults* ptr=AecProjectView_getViewportDefaults(GetImpObj(),(uint)index);
+                GC.KeepAlive(this);
+                if( ptr==null )
+                    return null;
+                // The view keeps ownership, so the wrapper does not delete the native defaults.
+                return (ProjectViewportDefaults)RXObject.Create((IntPtr)ptr,false);
+            }
+        }
+        //
+        //  Summary:
+        //
+        //      Interface handler. Get the viewport defaults at the specify position.
+        //
+        //  Arguments:
+        //
+        //          Index           Position index.
+        //
+        //  Returns:
+        //
+        //      ProjectViewportDefaults
+        ProjectViewportDefaults IProjectViewportDefaultsOperation.GetAt(int index)
+        {
+            return this.GetAt(index);
         }
         #endregion
         //**********************************************************************

@@ -285,4 +285,40 @@ namespace Autodesk.Aec.Project
       }
     }
   }
+
+  /// <summary>
+  /// Enumerator of a ProjectBaseObjectCollection; it reads the collection live, through its indexer
+  /// and Count.
+  /// </summary>
+  internal sealed class ImpObjectCollectionEnumerator : System.Collections.IEnumerator
+  {
+    private ProjectBaseObjectCollection m_collection;
+
+    private int m_index;
+
+    public ImpObjectCollectionEnumerator(ProjectBaseObjectCollection collection)
+    {
+      m_collection = collection;
+      m_index = -1;
+    }
+
+    public object Current
+    {
+      get
+      {
+        return m_collection[m_index];
+      }
+    }
+
+    public bool MoveNext()
+    {
+      m_index = m_index + 1;
+      return m_index < m_collection.Count;
+    }
+
+    public void Reset()
+    {
+      m_index = -1;
+    }
+  }
 }
