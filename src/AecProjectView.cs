@@ -554,32 +554,9 @@ namespace Autodesk.Aec.Project
     //     
     //**************************************************************************
 
-    internal sealed class ProjectViewportDefaultsCollectionEnumerator:IEnumerator
+    internal sealed class ProjectViewportDefaultsCollectionEnumerator:ImpObjectCollectionEnumerator
     {
-        private ProjectViewportDefaultsCollection m_collection;
-        private int m_index;
-
-        public ProjectViewportDefaultsCollectionEnumerator(ProjectViewportDefaultsCollection collection)
-        {
-            m_collection=collection;
-            m_index=-1;
-        }
-
-        public object Current
-        {
-            get { return m_collection[m_index]; }
-        }
-
-        public bool MoveNext()
-        {
-            // Count is read on every step, so items added or removed meanwhile are followed.
-            return ++m_index<m_collection.Count;
-        }
-
-        public void Reset()
-        {
-            m_index=-1;
-        }
+        public ProjectViewportDefaultsCollectionEnumerator(ProjectViewportDefaultsCollection collection):base(collection) {}
     }
 
     #endregion

@@ -287,16 +287,16 @@ namespace Autodesk.Aec.Project
   }
 
   /// <summary>
-  /// Enumerator of a ProjectBaseObjectCollection; it reads the collection live, through its indexer
-  /// and Count.
+  /// Enumerator of a collection of ImpObjects; it reads the collection live, through its indexer
+  /// and Count, so items added or removed meanwhile are followed.
   /// </summary>
-  internal sealed class ImpObjectCollectionEnumerator : System.Collections.IEnumerator
+  internal class ImpObjectCollectionEnumerator : System.Collections.IEnumerator
   {
-    private ProjectBaseObjectCollection m_collection;
+    private System.Collections.IList m_collection;
 
     private int m_index;
 
-    public ImpObjectCollectionEnumerator(ProjectBaseObjectCollection collection)
+    public ImpObjectCollectionEnumerator(System.Collections.IList collection)
     {
       m_collection = collection;
       m_index = -1;
