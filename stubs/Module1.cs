@@ -68,15 +68,8 @@ public static unsafe class Module1
 	public static void ConfigAddAcadStandardFile(AecProjectConfig* config, AecProjectStandardFileInfo* item) => NativeHeap.Add(Config(config).AcadStandardFiles, item);
 	public static void ConfigAddStringProperty(AecProjectConfig* config, AecProjectStringProperty* item) => NativeHeap.Add(Config(config).StringProperties, item);
 
-	public static void ConfigInsertStandardFile(AecProjectConfig* config, int index, AecProjectStandardFileInfo* item) => Insert(Config(config).StandardFiles, index, item);
-	public static void ConfigInsertAcadStandardFile(AecProjectConfig* config, int index, AecProjectStandardFileInfo* item) => Insert(Config(config).AcadStandardFiles, index, item);
-
-	// Inserts an item unless it is null or held already.
-	private static void Insert(List<IntPtr> list, int index, void* item)
-	{
-		if (item != null && !list.Contains((IntPtr)item))
-			list.Insert(index, (IntPtr)item);
-	}
+	public static void ConfigInsertStandardFile(AecProjectConfig* config, int index, AecProjectStandardFileInfo* item) => NativeHeap.Insert(Config(config).StandardFiles, index, item);
+	public static void ConfigInsertAcadStandardFile(AecProjectConfig* config, int index, AecProjectStandardFileInfo* item) => NativeHeap.Insert(Config(config).AcadStandardFiles, index, item);
 
 	public static void ConfigRemoveLevelAt(AecProjectConfig* config, int index) => Config(config).Levels.RemoveAt(index);
 	public static void ConfigRemoveWingAt(AecProjectConfig* config, int index) => Config(config).Wings.RemoveAt(index);

@@ -62,11 +62,17 @@ internal static unsafe class NativeHeap
 		return i >= 0 && i < list.Count ? (void*)list[(int)i] : null;
 	}
 
-	// Adds an item unless it is null or held already.
+	// Adds an item at the end unless it is null or held already.
 	public static void Add(List<IntPtr> list, void* p)
 	{
+		Insert(list, list.Count, p);
+	}
+
+	// Inserts an item unless it is null or held already.
+	public static void Insert(List<IntPtr> list, int index, void* p)
+	{
 		if (p != null && !list.Contains((IntPtr)p))
-			list.Add((IntPtr)p);
+			list.Insert(index, (IntPtr)p);
 	}
 
 	// The status a native setter returns: 0 for success.
