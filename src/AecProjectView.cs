@@ -370,11 +370,14 @@ namespace Autodesk.Aec.Project
         //
         public void Remove(ProjectViewportDefaults value)
         {
-            // An absent item gives -1, which is still passed on to RemoveAt.
+            // An absent item gives -1, and then nothing is removed.
             int index=m_pOperation.IndexOf(value);
             GC.KeepAlive(this);
             // Removal goes through the index-based path.
-            RemoveAt(index);
+            if(index>=0x00)
+            {
+                RemoveAt(index);
+            }
         }
         //
         //  Summary:
