@@ -106,9 +106,8 @@ namespace Autodesk.Aec.Project
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
-            // start must point inside the array. This also rejects start 0 on an empty array, even
-            // when there is nothing to copy.
-            if (start>=System.Convert.ToInt32(array.Length))
+            // start must point inside the array, or just past its end when there is nothing to copy.
+            if (start>System.Convert.ToInt32(array.Length))
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }

@@ -43,9 +43,9 @@ namespace Autodesk.Aec.Project
       {
         throw new System.ArgumentOutOfRangeException("start");
       }
-      // An empty collection still throws when start equals the array length, for example start 3
-      // into a 3-slot array.
-      if (start >= array.Length)
+      // start may equal the array length only when there is nothing to copy, for example an
+      // empty collection at start 3 into a 3-slot array.
+      if (start > array.Length)
       {
         throw new System.ArgumentOutOfRangeException("start");
       }

@@ -120,7 +120,7 @@ public class ConfigurationTests
 		ProjectConfiguration config = NewConfiguration();
 		ProjectBaseObjectCollection levels = config.Levels;
 		ICollection collection = levels;
-		Assert.Throws<ArgumentOutOfRangeException>(() => levels.CopyTo(new ImpObject[0], 0));
+		levels.CopyTo(new ImpObject[0], 0);
 		ProjectLevel ground = Hosted.Level(1, 0.0), first = Hosted.Level(2, 3.0);
 		levels.Add(ground);
 		levels.Add(first);

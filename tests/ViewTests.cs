@@ -65,7 +65,7 @@ public class ViewTests
 	{
 		ProjectViewportDefaultsCollection defaults = NewView().ProjectViewportDefaultsCollection;
 		ICollection collection = defaults;
-		Assert.Throws<ArgumentOutOfRangeException>(() => defaults.CopyTo(new ProjectViewportDefaults[0], 0));
+		defaults.CopyTo(new ProjectViewportDefaults[0], 0);
 		ProjectViewportDefaults one = NewDefaults(), two = NewDefaults();
 		defaults.Add(one);
 		defaults.Add(two);
