@@ -25,32 +25,32 @@ namespace Autodesk.Aec.Project
     internal virtual unsafe int Add(Autodesk.Aec.DatabaseServices.ImpObject item, IProjectBaseObjectOperation.ProjectBaseType type)
     {
       int count = GetCount(type);
-      int result;
+      int updated;
       switch (type)
       {
         case IProjectBaseObjectOperation.ProjectBaseType.Level:
-          Module1.ConfigAddLevel(this.GetImpObj(), ((ProjectLevel)(object)item).GetImpObj());
+          Module1.ConfigAddLevel(this.GetImpObj(), ((ProjectLevel)item).GetImpObj());
           break;
         case IProjectBaseObjectOperation.ProjectBaseType.Wing:
-          Module1.ConfigAddWing(this.GetImpObj(), ((ProjectWing)(object)item).GetImpObj());
+          Module1.ConfigAddWing(this.GetImpObj(), ((ProjectWing)item).GetImpObj());
           break;
         case IProjectBaseObjectOperation.ProjectBaseType.StandardFile:
-          Module1.ConfigAddStandardFile(this.GetImpObj(), ((ProjectStandardFileInfo)(object)item).GetImpObj());
+          Module1.ConfigAddStandardFile(this.GetImpObj(), ((ProjectStandardFileInfo)item).GetImpObj());
           break;
         case IProjectBaseObjectOperation.ProjectBaseType.AcadStandardFile:
-          Module1.ConfigAddAcadStandardFile(this.GetImpObj(), ((ProjectStandardFileInfo)(object)item).GetImpObj());
+          Module1.ConfigAddAcadStandardFile(this.GetImpObj(), ((ProjectStandardFileInfo)item).GetImpObj());
           break;
         case IProjectBaseObjectOperation.ProjectBaseType.StringProperty:
-          Module1.ConfigAddStringProperty(this.GetImpObj(), ((ProjectStringProperty)(object)item).GetImpObj());
+          Module1.ConfigAddStringProperty(this.GetImpObj(), ((ProjectStringProperty)item).GetImpObj());
           break;
       }
       // Example: count 3 before the add; if the count is now 4 the item is owned natively and 3 is
       // returned.
-      result = count + 1;
-      if (GetCount(type) == result)
+      updated = count + 1;
+      if (GetCount(type) == updated)
       {
         Interop.SetAutoDelete(item, false);
-        count = result;
+        count = updated;
       }
       GC.KeepAlive(this);
       // If the count did not grow, this returns count - 1, the index of the last existing item, or
@@ -76,19 +76,11 @@ namespace Autodesk.Aec.Project
           case IProjectBaseObjectOperation.ProjectBaseType.StringProperty:
             throw new System.InvalidOperationException("Not implemented!");
           case IProjectBaseObjectOperation.ProjectBaseType.StandardFile:
-            {
-              AecProjectConfig* impObj = this.GetImpObj();
-              AecProjectStandardFileInfo* impObj2 = ((ProjectStandardFileInfo)(object)item).GetImpObj();
-              Module1.ConfigInsertStandardFile(impObj, index, impObj2);
-              break;
-            }
+            Module1.ConfigInsertStandardFile(this.GetImpObj(), index, ((ProjectStandardFileInfo)item).GetImpObj());
+            break;
           case IProjectBaseObjectOperation.ProjectBaseType.AcadStandardFile:
-            {
-              AecProjectConfig* impObj3 = this.GetImpObj();
-              AecProjectStandardFileInfo* impObj4 = ((ProjectStandardFileInfo)(object)item).GetImpObj();
-              Module1.ConfigInsertAcadStandardFile(impObj3, index, impObj4);
-              break;
-            }
+            Module1.ConfigInsertAcadStandardFile(this.GetImpObj(), index, ((ProjectStandardFileInfo)item).GetImpObj());
+            break;
         }
         // Auto-delete is turned off only once the native list has shown it took the item, so a
         // rejected item is still freed by its wrapper.
@@ -320,7 +312,7 @@ namespace Autodesk.Aec.Project
         {
           // The returned wrapper does not own the native project, because the configuration keeps
           // it.
-          Project result = (Project)RXObject.Create(new IntPtr((void*)ptr), false);
+          Project result = (Project)RXObject.Create(new IntPtr(ptr), false);
           GC.KeepAlive(this);
           return result;
         }
@@ -331,8 +323,8 @@ namespace Autodesk.Aec.Project
       {
         // Null clears the project. A non-null value is handed to the configuration, which then
         // owns it, so its wrapper stops auto-deleting.
-        AecDbProject* e = ((object)value != null) ? value.GetImpObj() : null;
-        Module1.ConfigSetProject(this.GetImpObj(), e);
+        AecDbProject* project = ((object)value != null) ? value.GetImpObj() : null;
+        Module1.ConfigSetProject(this.GetImpObj(), project);
         if ((object)value != null)
         {
           Interop.SetAutoDelete(value, false);
@@ -352,36 +344,36 @@ namespace Autodesk.Aec.Project
     {
       get
       {
-        AecProjectFileName* e;
+        AecProjectFileName* fileName;
         // Allocates 48 bytes of native storage for the file name object and builds it in place;
         // the flag makes the finally block free the memory only if construction throws.
-        AecProjectFileName* p = (AecProjectFileName*)Module1.@new(48UL);
-        bool flag = false;
+        AecProjectFileName* pName = (AecProjectFileName*)Module1.@new(48UL);
+        bool constructed = false;
         try
         {
-          if (p != null)
+          if (pName != null)
           {
-            e = Module1.ConstructProjectFileName(p);
+            fileName = Module1.ConstructProjectFileName(pName);
 
-            flag = true;
+            constructed = true;
           }
           else
           {
-            e = null;
-            flag = true;
+            fileName = null;
+            constructed = true;
           }
         }
         finally
         {
-          if (!flag)
+          if (!constructed)
           {
-            Module1.delete(p, 48UL);
+            Module1.delete(pName, 48UL);
           }
         }
-        Module1.ConfigGetProjectFileName(this.GetImpObj(), e);
+        Module1.ConfigGetProjectFileName(this.GetImpObj(), fileName);
         // The caller's wrapper owns this copy (autoDelete true), so each get allocates a new
         // object, which is freed when that wrapper is disposed.
-        ProjectFileName result = new ProjectFileName(new IntPtr((void*)e), true);
+        ProjectFileName result = new ProjectFileName(new IntPtr(fileName), true);
         GC.KeepAlive(this);
         return result;
       }
