@@ -142,9 +142,8 @@ namespace Autodesk.Aec.Project
     bool System.Collections.IList.Contains(object item)
     {
       // The same cast rule holds here: a wrong type throws instead of returning false.
-      Autodesk.Aec.DatabaseServices.ImpObject enableWarnings = (Autodesk.Aec.DatabaseServices.ImpObject)item;
       bool result;
-      if (IndexOf(enableWarnings) < 0)
+      if (IndexOf((Autodesk.Aec.DatabaseServices.ImpObject)item) < 0)
       {
         result = false;
       }
@@ -178,8 +177,7 @@ namespace Autodesk.Aec.Project
 
     void System.Collections.IList.Insert(int index, object item)
     {
-      Autodesk.Aec.DatabaseServices.ImpObject enableWarnings = (Autodesk.Aec.DatabaseServices.ImpObject)item;
-      m_Operation.Insert(index, enableWarnings, m_type);
+      m_Operation.Insert(index, (Autodesk.Aec.DatabaseServices.ImpObject)item, m_type);
     }
 
     /// <summary>
@@ -188,9 +186,8 @@ namespace Autodesk.Aec.Project
     /// </summary>
     public void Remove(Autodesk.Aec.DatabaseServices.ImpObject item)
     {
-      IProjectBaseObjectOperation projectBaseObjectOperation = m_Operation;
-      int impId = projectBaseObjectOperation.IndexOf(item, m_type);
-      projectBaseObjectOperation.RemoveAt(impId, m_type);
+      int index = m_Operation.IndexOf(item, m_type);
+      m_Operation.RemoveAt(index, m_type);
       GC.KeepAlive(this);
     }
 
