@@ -37,9 +37,8 @@ public class DatabaseData : RXObject
 			{
 				// Wrapped without auto-delete, so disposing the returned boundary never frees the
 				// native object held here.
-				ClipBoundary boundary = (ClipBoundary)(object)DisposableWrapper.Create(typeof(ClipBoundary), new IntPtr(clipBoundary), false);
+				result = (ClipBoundary)DisposableWrapper.Create(typeof(ClipBoundary), new IntPtr(clipBoundary), false);
 				GC.KeepAlive(this);
-				result = boundary;
 			}
 			else
 			{
@@ -51,18 +50,18 @@ public class DatabaseData : RXObject
 		set
 		{
 			AecDatabaseDataAecProjectBase* impObj = GetImpObj();
-			AcGiClipBoundary* value2;
+			AcGiClipBoundary* clipBoundary;
 			if (value != null)
 			{
 				IntPtr unmanagedObject = value.UnmanagedObject;
-				value2 = (AcGiClipBoundary*)unmanagedObject.ToPointer();
+				clipBoundary = (AcGiClipBoundary*)unmanagedObject.ToPointer();
 			}
 			else
 			{
-				value2 = null;
+				clipBoundary = null;
 			}
 			// A null value passes a null pointer through to the native setter.
-			Module1.SetClipBoundary(impObj, value2);
+			Module1.SetClipBoundary(impObj, clipBoundary);
 			if (value != null)
 			{
 				// After handing the native boundary over, auto-delete is switched off so the

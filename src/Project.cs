@@ -32,18 +32,18 @@ public class Project : DBObject
 		set
 		{
 			AecDbProject* impObj = GetImpObj();
-			AecProjectConfig* value2;
+			AecProjectConfig* config;
 			if (value != null)
 			{
-				value2 = value.GetImpObj();
+				config = value.GetImpObj();
 			}
 			else
 			{
-				value2 = null;
+				config = null;
 			}
 			// Auto-delete on the new configuration is dropped only when the native call succeeds;
 			// on failure the caller still owns it and an ArgumentException is thrown.
-			if (Module1.SetConfiguration(impObj, value2))
+			if (Module1.SetConfiguration(impObj, config))
 			{
 				if (value != null)
 				{
@@ -106,9 +106,8 @@ public class Project : DBObject
 		{
 			// Created with auto-delete off, so disposing the returned file leaves the native
 			// object in place.
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
@@ -139,9 +138,8 @@ public class Project : DBObject
 		{
 			// Wrapped without auto-delete, so disposing the result leaves the native level in
 			// place.
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
@@ -158,9 +156,8 @@ public class Project : DBObject
 		RXObject result;
 		if (ptr != null)
 		{
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
@@ -180,9 +177,8 @@ public class Project : DBObject
 		RXObject result;
 		if (ptr != null)
 		{
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
@@ -199,9 +195,8 @@ public class Project : DBObject
 		RXObject result;
 		if (ptr != null)
 		{
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
@@ -221,9 +216,8 @@ public class Project : DBObject
 		RXObject result;
 		if (ptr != null)
 		{
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
@@ -243,9 +237,8 @@ public class Project : DBObject
 		RXObject result;
 		if (ptr != null)
 		{
-			RXObject rXObject = RXObject.Create((IntPtr)ptr, false);
+			result = RXObject.Create((IntPtr)ptr, false);
 			GC.KeepAlive(this);
-			result = rXObject;
 		}
 		else
 		{
