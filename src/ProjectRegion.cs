@@ -33,9 +33,9 @@ namespace Autodesk.Aec.Project
     public unsafe bool Contains(ProjectRegion region)
     {
       AecProjectRegion* impObj = GetImpObj();
-      AecProjectRegion* impObj2 = region.GetImpObj();
+      AecProjectRegion* other = region.GetImpObj();
       bool result;
-      if (!Module1.RegionContains(impObj, impObj2))
+      if (!Module1.RegionContains(impObj, other))
       {
         result = false;
       }
@@ -55,9 +55,9 @@ namespace Autodesk.Aec.Project
     public unsafe bool Intersects(ProjectRegion region)
     {
       AecProjectRegion* impObj = GetImpObj();
-      AecProjectRegion* impObj2 = region.GetImpObj();
+      AecProjectRegion* other = region.GetImpObj();
       bool result;
-      if (!Module1.RegionIntersects(impObj, impObj2))
+      if (!Module1.RegionIntersects(impObj, other))
       {
         result = false;
       }
@@ -128,8 +128,8 @@ namespace Autodesk.Aec.Project
     public unsafe void AddFrom(ProjectRegion pRegion)
     {
       AecProjectRegion* impObj = this.GetImpObj();
-      AecProjectRegion* impObj2 = pRegion.GetImpObj();
-      Module1.RegionAddFrom(impObj, impObj2);
+      AecProjectRegion* other = pRegion.GetImpObj();
+      Module1.RegionAddFrom(impObj, other);
       GC.KeepAlive(this);
     }
   }
