@@ -18,10 +18,10 @@ public class RegionPair
 	[Category("RegionPair")]
 	public uint Second => _second;
 
-	public RegionPair(uint num1, uint num2)
+	public RegionPair(uint first, uint second)
 	{
-		_first = num1;
-		_second = num2;
+		_first = first;
+		_second = second;
 	}
 
 	/// <summary>
