@@ -98,22 +98,22 @@ namespace Autodesk.Aec.Project
                 throw new System.ArgumentNullException("array");
             }
             // Only one-dimensional arrays can be filled by a single index.
-            if ((array.Rank)!=0x01)
+            if (array.Rank!=1)
             {
                 throw new System.ArgumentException("array->Rank != 1");
             }
-            if (start<0x00)
+            if (start<0)
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
             // start must point inside the array, or just past its end when there is nothing to copy.
-            if (start>System.Convert.ToInt32(array.Length))
+            if (start>array.Length)
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
             // The items must fit. For example, with Count 3 and Length 5, start 2 fits but start 3
             // throws.
-            if (((int)Count+start)>System.Convert.ToInt32(array.Length))
+            if ((Count+start)>array.Length)
             {
                 throw new System.ArgumentOutOfRangeException("start");
             }
@@ -373,7 +373,7 @@ namespace Autodesk.Aec.Project
             int index=m_pOperation.IndexOf(value);
             GC.KeepAlive(this);
             // Removal goes through the index-based path.
-            if(index>=0x00)
+            if(index>=0)
             {
                 RemoveAt(index);
             }
