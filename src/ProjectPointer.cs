@@ -91,9 +91,9 @@ namespace Autodesk.Aec.Project
                     {
                         // The wrapper is created with autoDelete false, so disposing it never
                         // frees the project; the pointer keeps ownership.
-                        Project pProp=  (Project)(RXObject.Create((IntPtr)project, false));
+                        Project result=(Project)RXObject.Create((IntPtr)project, false);
                         GC.KeepAlive(this);
-                        return pProp;
+                        return result;
                     }
                     GC.KeepAlive(this);
                     return null;

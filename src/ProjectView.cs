@@ -663,9 +663,9 @@ namespace Autodesk.Aec.Project
                 // not delete them.
                 Interop.SetAutoDelete(value,false);
                 // The new item is last. For example, 5 items after the add gives index 4.
-                int count=(int)(AecProjectView_getViewportDefaultCount(GetImpObj())-1);
+                int index=(int)(AecProjectView_getViewportDefaultCount(GetImpObj())-1);
                 GC.KeepAlive(this);
-                return count;
+                return index;
             }
         }
         //  Summary:
